@@ -1,0 +1,12 @@
+using DotSpatial.Projections;
+namespace GIS.LANSARA
+{
+    /// <summary>
+    /// Exposes a single resolved projection.
+    /// </summary>
+    public interface IProjectionProvider
+    {
+        ProjectionInfo Projection { get; }
+
+    }
+}
