@@ -5,6 +5,7 @@ using Library;
 
 namespace GIS {
    class Gis_TableCreator_dlg_test {
+      internal Gis_TableCreator_dlg dlg;
 
       internal Gis_TableCreator_dlg_test() {
 
@@ -28,9 +29,10 @@ namespace GIS {
          tables.Add(table_places);
          tables.Add(table_rails);
 
-         ITextProvider texts = null;
+         ITextProvider texts = new Gis_Texts();
          
-         Gis_TableCreator_dlg dlg = new Gis_TableCreator_dlg(texts);
+         dlg = new Gis_TableCreator_dlg(texts);
+         dlg.Tables = tables;
 
          // Maps each column DataType to the label shown in the grid's type column. Only types
          // listed here can be offered.
@@ -47,6 +49,7 @@ namespace GIS {
    }
 
    class Gis_TableSelector_dlg_test {
+      internal Gis_Table_Selector_dlg dlg;
 
       internal Gis_TableSelector_dlg_test() {
 
@@ -61,7 +64,7 @@ namespace GIS {
          tables.Add(table_places);
          tables.Add(table_rails);
 
-         Gis_Table_Selector_dlg dlg = new Gis_Table_Selector_dlg();
+         dlg = new Gis_Table_Selector_dlg();
          dlg.SetTables(tables);
 
          dlg.ShowDialog();

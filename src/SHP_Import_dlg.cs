@@ -65,7 +65,7 @@ namespace GIS {
             set;
         }
 
-        public SHP_Import_options Options { get; set; }
+        public Shp.SHP_Import_options Options { get; set; }
 
         #endregion
 

@@ -1,6 +1,4 @@
-using AdvancedWizard;
 using DotSpatial.Projections;
-using GML;
 using System;
 using System.Windows.Forms;
 
