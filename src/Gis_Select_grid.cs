@@ -269,15 +269,15 @@ namespace GIS
         internal void AddRow()
         {
             DataGridViewRow newRow = this.RowTemplate.Clone() as DataGridViewRow;
-            Rows.Add(newRow);
-            var cell_operator = Rows[RowCount-1].Cells[COLUMN_COMPARE_NAME];
+            int index = Rows.Add(newRow);
+            var cell_operator = Rows[index].Cells[COLUMN_COMPARE_NAME];
             var dataCell_cmp = cell_operator as DataGridViewComboBoxCell;
             // The first item "=" is the default comparison.
             dataCell_cmp.Value = dataCell_cmp.Items[0];
             // When a row is added after existing rows, the operator of the previous row is set to
             // AND so that the two conditions are joined.
-            if (Rows.Count == 1) return;
-            var cell_before = Rows[RowCount-2].Cells[COLUMN_OPERATOR_NAME];
+            if (index == 0) return;
+            var cell_before = Rows[index-1].Cells[COLUMN_OPERATOR_NAME];
 
             var dataCell_bfr = cell_before as DataGridViewComboBoxCell;
             dataCell_bfr.Value = dataCell_bfr.Items[0];

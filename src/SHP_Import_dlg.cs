@@ -427,8 +427,10 @@ namespace GIS {
         #endregion
 
         private void OnOK(object sender, EventArgs e) {
+            // A modal dialog closes on DialogResult; Close() would end it under Mono even when
+            // OnClosing keeps it open.
             DialogResult = DialogResult.OK;
-            Close();
+            if(!Modal) Close();
         }
 
         private void OnCancel(object sender, EventArgs e) {

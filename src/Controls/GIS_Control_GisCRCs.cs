@@ -51,7 +51,7 @@ namespace GIS.Controls
             this.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.Left = DefaultMargin.Left;
             _log = log;
-            _fixedProjection = fixedProjection;
+            FixedProjection = fixedProjection;
             initLabels();
         }
 

@@ -2,10 +2,8 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
 using Library;
-using Dialog;
 using GIS.Controls;
 using GIS.Utils;
-using GIS.Show;
 using DotSpatial.Projections;
 
 namespace GIS.Dialog

@@ -1,6 +1,5 @@
 using DotSpatial.Data;
 using DotSpatial.Projections;
-using GIS.Show;
 using System;
 using System.Windows.Forms;
 

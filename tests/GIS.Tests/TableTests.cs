@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GIS.Tests
+{
+    public class TableTests
+    {
+        /// <summary>
+        /// Opens the table creator as the start does, through its launcher, and drives it.
+        /// </summary>
+        static Gis_TableCreator_dlg ShowCreator(Action<Gis_TableCreator_dlg, DataGridView, ComboBox> act)
+        {
+            Exception error = null;
+            Ui.OnNext<Gis_TableCreator_dlg>(dlg =>
+            {
+                try { act(dlg, Ui.Get<DataGridView>(dlg, "fields_grid"), Ui.Get<ComboBox>(dlg, "table_list")); }
+                catch (Exception e) { error = e; }
+                dlg.Close();
+            });
+            var creator = new Gis_TableCreator_dlg_test().dlg;
+            if (error != null) throw new Exception("while the dialog was open", error);
+            return creator;
+        }
+
+        static void Edit(DataGridView grid, int column, int row, string text)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            // Typing into the new row adds the next new row; Mono's grid does not report it.
+            if (grid.Rows[row].IsNewRow)
+                typeof(DataGridView).GetMethod("OnRowsAdded", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewRowsAddedEventArgs(row + 1, 1) });
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void TableCreatorShowsColumns_RenamesFields_AddsColumnsAndTables()
+        {
+            List<string> names = null, types = null;
+            var dlg = ShowCreator((d, grid, tables) =>
+            {
+                tables.SelectedIndex = 1;
+                names = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value).ToList();
+                types = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[1].Value).ToList();
+                Edit(grid, 0, 2, "tunnel");
+                Edit(grid, 0, 5, "speed");
+                tables.SelectedIndex = tables.Items.Count - 1;
+            });
+
+            Assert.Equal(new List<string> { "id", "class", "tunel", "peron", "udostępniono" }, names);
+            Assert.Equal(new List<string> { "liczba całkowita", "text", "Tak/Nie", "liczba całkowita", "czas" }, types);
+            var rails = dlg.Tables[1];
+            Assert.Equal(new[] { "id", "class", "tunnel", "peron", "udostępniono" }, rails.Columns.Cast<DataColumn>().Take(5).Select(c => c.ColumnName));
+            Assert.Equal(6, rails.Columns.Count);
+            Assert.Equal(3, dlg.Tables.Count);
+            Assert.Equal(new Gis_Texts().get("IDS_Table_NewTable_Name"), dlg.Tables[2].TableName);
+        }
+
+        [Fact]
+        public void TableCreatorRefusesADuplicateName_RetypesAndRemovesAfterYes()
+        {
+            string error = null;
+            var dlg = ShowCreator((d, grid, tables) =>
+            {
+                tables.SelectedIndex = 0;
+                Edit(grid, 0, 3, "id");
+                error = grid.Rows[3].ErrorText;
+                grid.CancelEdit();
+                grid.EndEdit();
+                Edit(grid, 1, 2, "liczba rzeczywista");
+                tables.SelectedIndex = 1;
+                Ui.AnswerMessageBox("Yes");
+                Ui.Click(d, "removeTable_button");
+            });
+
+            var places = dlg.Tables.Single();
+            Assert.False(string.IsNullOrEmpty(error));
+            Assert.Equal(new[] { "id", "class", "name", "population" }, places.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(typeof(double), places.Columns["name"].DataType);
+        }
+
+        [Fact]
+        public void TableSelectorGivesThePickedName()
+        {
+            Ui.OnNext<Gis_Table_Selector_dlg>(dlg =>
+            {
+                Ui.Get<ComboBox>(dlg, "tables_list").SelectedIndex = 1;
+                Ui.Click(dlg, "OK_button");
+            });
+            var selector = new Gis_TableSelector_dlg_test().dlg;
+
+            Assert.Equal(DialogResult.OK, selector.DialogResult);
+            Assert.Equal("rails", selector.SelectedTableName);
+        }
+
+        [Fact]
+        public void SelectGridBuildsAFilterThatDataTableSelectTakes()
+        {
+            var table = new DataTable();
+            table.Columns.Add("NAME", typeof(string));
+            table.Columns.Add("POP", typeof(int));
+            table.Columns.Add("HANDLE", typeof(string));
+            table.Rows.Add("Kraków", 800, "1");
+            table.Rows.Add("O'Hara", 5, "2");
+            table.Rows.Add("Łódź", 650, "3");
+            string query = null;
+            List<string> properties = null;
+            var form = new Form();
+            var grid = new Gis_Select_grid { Dock = DockStyle.Fill };
+            form.Controls.Add(grid);
+
+            Ui.Show(form, () =>
+            {
+                grid.InitColumns();
+                grid.SetTable(table);
+                properties = ((DataGridViewComboBoxColumn)grid.Columns[Gis_Select_grid.COLUMN_PROPERTY_NAME]).Items.Cast<string>().ToList();
+                grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 0].Value = "POP";
+                grid[Gis_Select_grid.COLUMN_COMPARE_NAME, 0].Value = ">";
+                grid[Gis_Select_grid.COLUMN_VALUE_NAME, 0].Value = 700;
+                grid.AddRow();
+                grid[Gis_Select_grid.COLUMN_OPERATOR_NAME, 0].Value = "OR";
+                grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 1].Value = "NAME";
+                grid[Gis_Select_grid.COLUMN_VALUE_NAME, 1].Value = "O'Hara";
+                query = grid.Query();
+                form.Close();
+            });
+
+            Assert.Equal(new List<string> { "NAME", "POP" }, properties);
+            Assert.Equal("POP>700 or NAME='O''Hara'", query);
+            Assert.Equal(new[] { "Kraków", "O'Hara" }, table.Select(query).Select(r => (string)r["NAME"]));
+        }
+
+        [Fact]
+        public void SelectGridPicksAValueAmongTheColumnsUniqueValues_AndContainsBecomesLike()
+        {
+            var table = new DataTable();
+            table.Columns.Add("NAME", typeof(string));
+            table.Rows.Add("Kraków");
+            table.Rows.Add("Łódź");
+            table.Rows.Add("Kraków");
+            List<string> offered = null;
+            string query = null;
+            var form = new Form();
+            var grid = new Gis_Select_grid { Dock = DockStyle.Fill };
+            form.Controls.Add(grid);
+
+            Ui.Show(form, () =>
+            {
+                grid.InitColumns();
+                grid.SetTable(table);
+                grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 0].Value = "NAME";
+                grid[Gis_Select_grid.COLUMN_COMPARE_NAME, 0].Value = Gis_Select_grid.Data_Compare_Column.CONTAINS;
+                Ui.OnNext<UniqueValues_dlg>(f =>
+                {
+                    var list = Ui.Get<ListView>(f, "values_list");
+                    offered = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                    list.Items[1].Selected = true;
+                    Ui.Click(f, "select_btn");
+                });
+                int select = grid.Columns[Gis_Select_grid.COLUMN_SEL_NAME].Index;
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(select, 0) });
+                query = grid.Query();
+                form.Close();
+            });
+
+            Assert.Equal(new List<string> { "Kraków", "Łódź" }, offered);
+            Assert.Equal("NAME LIKE '%Łódź%'", query);
+            Assert.Single(table.Select(query));
+        }
+    }
+}
