@@ -116,6 +116,9 @@ namespace GIS
             setSelectionMode(Options.Mode);
             if (!String.IsNullOrEmpty(Options.Path))
                 fileSave_Location_edit.Text = Options.Path;
+            sourceLANSARA.Select(Options.CurentProjection);
+            targetLANSARA.Select(Options.TargetProjection);
+            splitByLayers.Checked = Options.SplitByLayers;
         }
 
         #region Init Wizard

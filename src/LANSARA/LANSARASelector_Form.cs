@@ -112,7 +112,7 @@ namespace GIS.LANSARA
                 return;
 
             CheckedListBox.CheckedIndexCollection italicizedItems = _systems_list.CheckedIndices;
-            foreach (int index in italicizedItems)
+            foreach (int index in italicizedItems.Cast<int>().ToList())
             {
                 _systems_list.SetItemChecked(index, false);
             }

@@ -26,21 +26,23 @@ namespace GIS.Tests
                 Ui.Click(dlg, "nextButton");
                 Ui.Click(dlg, "nextButton"); // no source system
                 Assert.True(Ui.Get<Control>(dlg, "LANSARA_page").Visible);
-                Ui.Get<ComboBox>(Ui.Get<Control>(dlg, "LANSARA_Drawing"), "CRS_list").SelectedItem = "2000 strefa 6 (EPSG:2177)";
-                Ui.Get<ComboBox>(Ui.Get<Control>(dlg, "LANSARA_Exported"), "CRS_list").SelectedItem = "1992 (EPSG:2180)";
+                Assert.Equal("2000 strefa 6 (EPSG:2177)", Ui.Get<ComboBox>(Ui.Get<Control>(dlg, "LANSARA_Exported"), "CRS_list").Text);
+                Ui.Get<ComboBox>(Ui.Get<Control>(dlg, "LANSARA_Drawing"), "CRS_list").SelectedItem = "1992 (EPSG:2180)";
                 Ui.Click(dlg, "nextButton");
                 Ui.Click(dlg, "nextButton"); // no path
                 Assert.True(Ui.Get<Control>(dlg, "path_page").Visible);
                 Ui.Get<TextBox>(dlg, "fileSave_Location_edit").Text = path;
                 Ui.Click(dlg, "nextButton");
                 Assert.True(Ui.Get<Control>(dlg, "advanced_page").Visible);
+                Assert.True(Ui.Get<CheckBox>(dlg, "splitByLayers").Checked);
+                Ui.Get<CheckBox>(dlg, "splitByLayers").Checked = false;
                 Ui.Click(dlg, "finishButton");
             });
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(path, opts.Path);
             Assert.Equal(Gis_Export_options.SelectionMode.all, opts.Mode);
-            Assert.Same(crs["2000 strefa 6 (EPSG:2177)"], opts.CurentProjection);
-            Assert.Same(crs["1992 (EPSG:2180)"], opts.TargetProjection);
+            Assert.Same(crs["1992 (EPSG:2180)"], opts.CurentProjection);
+            Assert.Same(crs["2000 strefa 6 (EPSG:2177)"], opts.TargetProjection);
             Assert.False(opts.SplitByLayers);
         }
 

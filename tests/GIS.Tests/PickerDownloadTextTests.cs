@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using GIS.LANSARA;
+using GIS.Utils;
+using Xunit;
+
+namespace GIS.Tests
+{
+    public class PickerDownloadTextTests
+    {
+        [Fact]
+        public void AskReturnsTheOneCheckedSystem_AndNullOnCancel()
+        {
+            var projections = new PL_Projections();
+            var selector = new LANSARASelector_ByDlg(new Gis_Texts(), projections, projections.Values.First(), "OK");
+            int checkedCount = -1;
+            Ui.OnNext<LANSARASelector_Form>(f =>
+            {
+                var list = Ui.Get<CheckedListBox>(f, "_systems_list");
+                list.SelectedIndex = 7;
+                list.SetItemChecked(7, true);
+                checkedCount = list.CheckedIndices.Count;
+                Ui.Click(f, "OK_btn");
+            });
+            var picked = selector.Ask();
+            Ui.OnNext<LANSARASelector_Form>(f => Ui.Click(f, "_cancel_btn"));
+            var cancelled = selector.Ask();
+
+            Assert.Equal(1, checkedCount);
+            Assert.Equal("1992 (EPSG:2180)", projections.Name(picked));
+            Assert.Null(cancelled);
+        }
+
+        [Fact]
+        public void DownloadWritesTheFileAndReportsProgress()
+        {
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            string prefix = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+            port.Stop();
+            var body = Enumerable.Range(0, 300000).Select(i => (byte)i).ToArray();
+            using (var server = new HttpListener())
+            {
+                server.Prefixes.Add(prefix);
+                server.Start();
+                server.BeginGetContext(r =>
+                {
+                    var context = server.EndGetContext(r);
+                    context.Response.ContentLength64 = body.Length;
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }, null);
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "data.xml");
+                double? lastPercent = null;
+                bool completed = false;
+                using (var download = new HttpClientDownloadWithProgress(prefix + "wfs", file, CancellationToken.None))
+                {
+                    download.ProgressChanged += (total, read, percent) => lastPercent = percent;
+                    download.DownloadCompleted += () => completed = true;
+                    download.StartDownload().Wait(TimeSpan.FromSeconds(20));
+                }
+
+                Assert.Equal(body, File.ReadAllBytes(file));
+                Assert.Equal(100, lastPercent);
+                Assert.True(completed);
+            }
+        }
+
+        [Fact]
+        public void TextsComeFromTheLanguagePack()
+        {
+            Assert.Equal("Eksport", new Gis_Texts().get("IDS_Export_Header"));
+        }
+    }
+}
