@@ -35,6 +35,29 @@ namespace GIS.Tests
         }
 
         [Fact]
+        public void LegacyCodesWktFilesAndNamedSystemsAreRead()
+        {
+            var byCode = new ProjectionByEpsgCode();
+            Assert.Equal(ProjectionInfo.FromEpsgCode(3857), byCode.Projection("900913"));
+            Assert.Equal(ProjectionInfo.FromEpsgCode(5514), byCode.Projection("102067"));
+
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
+            File.WriteAllText(dir + "2177.wkt", ProjectionInfo.FromEpsgCode(2177).ToEsriString());
+            var provider = new MultiFormatProjectionProvider();
+            provider.Parsers.Add(new ProjectionByESRI_wkt(dir));
+            var fromFile = provider.Projection("http://example.org/crs/2177");
+            Assert.Equal(2177, fromFile.AuthorityCode);
+
+            File.WriteAllLines(dir + "names.txt", new[] { "2180\tPL-1992", "x\tbad", "", "2177\tPL-2000/6" });
+            Projections named = NamedProjections.Read(dir + "names.txt");
+            Assert.Equal(new[] { "PL-1992", "PL-2000/6" }, named.Names);
+            Assert.Equal("PL-2000/6", named.Name(fromFile));
+            Assert.Equal("PL-1992", named.ByEpsgCode(2180));
+            Assert.Equal(1, named.Find(fromFile));
+            Assert.Equal(new[] { "1992 (EPSG:2180)", "2000 strefa 6 (EPSG:2177)" }, new PL_Projections().CopyOf(named).Names);
+        }
+
+        [Fact]
         public void BBoxOnCentralMeridianGoesTo500000()
         {
             BBox box = new BBox(19, 50, 19, 54).Convert(ProjectionInfo.FromEpsgCode(4326), ProjectionInfo.FromEpsgCode(2180));
