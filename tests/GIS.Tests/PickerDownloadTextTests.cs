@@ -37,7 +37,7 @@ namespace GIS.Tests
         }
 
         [Fact]
-        public void DownloadWritesTheFileAndReportsProgress()
+        public async System.Threading.Tasks.Task DownloadWritesTheFileAndReportsProgress()
         {
             var port = new TcpListener(IPAddress.Loopback, 0);
             port.Start();
@@ -62,7 +62,7 @@ namespace GIS.Tests
                 {
                     download.ProgressChanged += (total, read, percent) => lastPercent = percent;
                     download.DownloadCompleted += () => completed = true;
-                    download.StartDownload().Wait(TimeSpan.FromSeconds(20));
+                    await download.StartDownload();
                 }
 
                 Assert.Equal(body, File.ReadAllBytes(file));
