@@ -99,6 +99,23 @@ namespace GIS.Tests
             Assert.Equal("rails", selector.SelectedTableName);
         }
 
+        /// <summary>
+        /// Places the query grid on a form over the table, as a host does, and drives it.
+        /// </summary>
+        static void ShowSelectGrid(DataTable table, Action<Gis_Select_grid> act)
+        {
+            var form = new Form();
+            var grid = new Gis_Select_grid { Dock = DockStyle.Fill };
+            form.Controls.Add(grid);
+            Ui.Show(form, () =>
+            {
+                grid.InitColumns();
+                grid.SetTable(table);
+                act(grid);
+                form.Close();
+            });
+        }
+
         [Fact]
         public void SelectGridBuildsAFilterThatDataTableSelectTakes()
         {
@@ -111,14 +128,9 @@ namespace GIS.Tests
             table.Rows.Add("Łódź", 650, "3");
             string query = null;
             List<string> properties = null;
-            var form = new Form();
-            var grid = new Gis_Select_grid { Dock = DockStyle.Fill };
-            form.Controls.Add(grid);
 
-            Ui.Show(form, () =>
+            ShowSelectGrid(table, grid =>
             {
-                grid.InitColumns();
-                grid.SetTable(table);
                 properties = ((DataGridViewComboBoxColumn)grid.Columns[Gis_Select_grid.COLUMN_PROPERTY_NAME]).Items.Cast<string>().ToList();
                 grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 0].Value = "POP";
                 grid[Gis_Select_grid.COLUMN_COMPARE_NAME, 0].Value = ">";
@@ -128,7 +140,6 @@ namespace GIS.Tests
                 grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 1].Value = "NAME";
                 grid[Gis_Select_grid.COLUMN_VALUE_NAME, 1].Value = "O'Hara";
                 query = grid.Query();
-                form.Close();
             });
 
             Assert.Equal(new List<string> { "NAME", "POP" }, properties);
@@ -146,14 +157,9 @@ namespace GIS.Tests
             table.Rows.Add("Kraków");
             List<string> offered = null;
             string query = null;
-            var form = new Form();
-            var grid = new Gis_Select_grid { Dock = DockStyle.Fill };
-            form.Controls.Add(grid);
 
-            Ui.Show(form, () =>
+            ShowSelectGrid(table, grid =>
             {
-                grid.InitColumns();
-                grid.SetTable(table);
                 grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 0].Value = "NAME";
                 grid[Gis_Select_grid.COLUMN_COMPARE_NAME, 0].Value = Gis_Select_grid.Data_Compare_Column.CONTAINS;
                 Ui.OnNext<UniqueValues_dlg>(f =>
@@ -167,7 +173,6 @@ namespace GIS.Tests
                 typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(grid, new object[] { new DataGridViewCellEventArgs(select, 0) });
                 query = grid.Query();
-                form.Close();
             });
 
             Assert.Equal(new List<string> { "Kraków", "Łódź" }, offered);
