@@ -32,7 +32,8 @@ namespace GIS
                     {
                         LayerOptions = new SHP_Import_LayerOptions(),
                         Labeling = new Label_options { Linear = new Linear_Label_options() },
-                        Hatching = new Hatch_Options()
+                        Hatching = new Hatch_Options(),
+                        SymbolsOptions = new Shp.SHP_Import_Symbols_Options(AppDomain.CurrentDomain.BaseDirectory, "", true)
                     };
                     var libraries = new HostLibraries();
                     libraries.Maps["mapy"] = AppDomain.CurrentDomain.BaseDirectory;

@@ -35,6 +35,8 @@ namespace GIS
             Options.Attachment = options.Attachment;
             Options.StyleName = options.StyleName;
             Options.Linear = options.Linear;
+            Options.Wipeout = options.Wipeout;
+            Options.JoinAsMText = options.JoinAsMText;
         }
 
         /// <summary>

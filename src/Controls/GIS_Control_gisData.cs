@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using GIS.Dialog;
 using GIS.Model;
@@ -99,7 +100,7 @@ namespace GIS.Controls
 
         private void SelDataReverse_btn_Click(object sender, System.EventArgs e)
         {
-            TreeExtender.ReversChildrenChecked(Capabilities_tree, Capabilities_tree.TopNode);
+            TreeExtender.ReversChildrenChecked(Capabilities_tree, Capabilities_tree.Nodes.Cast<TreeNode>().FirstOrDefault());
         }
 
         /// <summary>
@@ -159,17 +160,16 @@ namespace GIS.Controls
 
 
         /// <summary>
-        /// Looks names up by key among the direct children of TopNode only. Unknown names are
-        /// skipped.
+        /// Looks names up by key at every depth under the root, as Data() gathers them. Unknown
+        /// names are skipped.
         /// </summary>
         public void SetChecked(string adress, List<string> data)
         {
             _log.LayersSelected(data);
-            TreeNode root = Capabilities_tree.TopNode;
+            TreeNode root = Capabilities_tree.Nodes.Cast<TreeNode>().FirstOrDefault();
             data.ForEach(n =>
             {
-                TreeNode n2 = root.Nodes[n];
-                if (n2 != null)
+                foreach (TreeNode n2 in root.Nodes.Find(n, true))
                     n2.Checked = true;
             }); 
         }

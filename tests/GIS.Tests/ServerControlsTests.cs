@@ -135,15 +135,22 @@ namespace GIS.Tests
         public void Layer_tree_refuses_greyed_reverses_and_gives_checked_names()
         {
             var c = new GisData_control(texts, log);
+            var layers = Layers();
+            for (int i = 0; i < 30; i++)
+                layers.Layers.Add(new GisLayer("c" + i, "C" + i));
             using (Host(c))
             {
-                c.Display(Wms, Layers());
+                c.Display(Wms, layers);
                 Assert.False(c.IsValidData());
-                var root = Ui.Get<TreeView>(c, "Capabilities_tree").Nodes[0];
+                var tree = Ui.Get<TreeView>(c, "Capabilities_tree");
+                var root = tree.Nodes[0];
                 root.Nodes["b"].Checked = true;
                 Assert.False(root.Nodes["b"].Checked);
+                root.LastNode.EnsureVisible();
+                Assert.NotSame(root, tree.TopNode);
                 Ui.Click(c, "SelDataReverse_btn");
-                Assert.Equal(new[] { "a" }, c.Data());
+                Assert.Equal(31, c.Data().Count);
+                Assert.DoesNotContain("b", c.Data());
                 Assert.True(c.IsValidData());
             }
         }
@@ -210,16 +217,22 @@ namespace GIS.Tests
             };
             using (Host(servers, data, mem))
             {
+                var group = new GisLayers("budynki", "Budynki");
+                group.Layers.Add(new GisLayer("bud_gosp", "bud_gosp"));
+                var layers = Layers();
+                layers.Layers.Add(group);
                 servers.Server = Wms;
-                data.Display(servers.Server, Layers());
-                Ui.Get<TreeView>(data, "Capabilities_tree").Nodes[0].Nodes["a"].Checked = true;
+                data.Display(servers.Server, layers);
+                var root = Ui.Get<TreeView>(data, "Capabilities_tree").Nodes[0];
+                root.Nodes["a"].Checked = true;
+                root.Nodes["budynki"].Nodes["bud_gosp"].Checked = true;
                 Ui.Click(mem, "Import_Settings_Save_btn");
 
                 servers.Server = "";
-                data.Display(Wms, Layers());
+                data.Display(Wms, layers);
                 Ui.Click(mem, "Import_Settings_Load_btn");
                 Assert.Equal(Wms, servers.Server);
-                Assert.Equal(new[] { "a" }, data.Data());
+                Assert.Equal(new[] { "a", "bud_gosp" }, data.Data());
             }
         }
 

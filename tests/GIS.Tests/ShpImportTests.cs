@@ -184,6 +184,8 @@ namespace GIS.Tests
                     Ui.Get<ComboBox>(f, "style_list").SelectedItem = "test_2";
                     Ui.Get<ComboBox>(f, "justify_list").SelectedIndex = 1;
                     Ui.Get<CheckBox>(f, "paralellLabel_check").Checked = true;
+                    Ui.Get<CheckBox>(f, "wipeout_check").Checked = true;
+                    Ui.Get<CheckBox>(f, "_label_append_check").Checked = true;
                     Ui.Click(f, "OK_btn");
                 });
                 Ui.Click(dlg, "label_options");
@@ -194,6 +196,8 @@ namespace GIS.Tests
             Assert.Equal("test_2", options.Labeling.StyleName);
             Assert.Equal(2, options.Labeling.Attachment);
             Assert.True(options.Labeling.Linear.LabelParalell);
+            Assert.True(options.Labeling.Wipeout);
+            Assert.True(options.Labeling.JoinAsMText);
         }
 
         [Fact]
