@@ -125,10 +125,10 @@ namespace GIS
             if (e.ColumnIndex < 0) return;
             var property = Columns[COLUMN_PROPERTY_NAME];
 
-            // Only a change of property matters here. It retypes the value cell so that Query can
-            // decide on quoting.
-            if (e.ColumnIndex != property.Index) return;
-            var column_value = Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            // The row's property retypes the value cell so that Query can decide on quoting. Any
+            // change in the row does it, since Mono raises this for a cell of the new row before
+            // the cell holds its value.
+            var column_value = Rows[e.RowIndex].Cells[property.Index].Value;
             if (column_value == null) return;
             var column_name = column_value.ToString();
 

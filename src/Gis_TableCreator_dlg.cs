@@ -140,13 +140,21 @@ namespace GIS {
       void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e) {
 
          object old = fields_grid[e.ColumnIndex, e.RowIndex].Value;
+         object value = e.FormattedValue;      
+         string field = null;
+         // Mono raises no RowsAdded for the new row a person types a name in, and reads its cells
+         // as null until the row is committed, so its field is added here and renamed below.
+         if(old == null && fields_grid.Rows[e.RowIndex].IsNewRow && Convert.ToString(value) != ""
+            && e.ColumnIndex == fields_grid.Columns[Gis_TableCreator_grid.COLUMN_FIELD_NAME].Index) {
+            if(!SelectedTable.Columns.Contains(newDataColumnName())) AddField(e.RowIndex);
+            old = field = newDataColumnName();
+         }
          // A null old value means the row was never filled, so nothing in the table changes.
          if(old == null) return;
       
-         object value = e.FormattedValue;      
          if(old.ToString() == value.ToString()) return;
 
-         string field = fields_grid.Rows[e.RowIndex].Cells[Gis_TableCreator_grid.COLUMN_FIELD_NAME].Value.ToString();
+         field = field ?? fields_grid.Rows[e.RowIndex].Cells[Gis_TableCreator_grid.COLUMN_FIELD_NAME].Value.ToString();
 
          // Column names must be unique within a DataTable, so a clash is rejected. Cancel keeps
          // the cell in edit mode until the name is changed.

@@ -70,6 +70,8 @@ namespace GIS.Controls
         private void onNewItemSelected(ComboItemCreatedEventArgs eventInfo)
         {
             this.SelectedItem = eventInfo.Name;
+            // Mono keeps the selected index on the insert, so the box would keep the label's text.
+            this.Text = eventInfo.Name;
         }
     }
 

@@ -232,12 +232,13 @@ namespace GIS.Tests
             List<string> layers = null;
             string selected = null;
             string newKey = new Gis_Texts().get("IDS_SHP_Import_Layer_NewKey");
-            ShowImport(HostOptions(), dlg =>
+            var options = HostOptions();
+            ShowImport(options, dlg =>
             {
                 var list = Ui.Field<ComboWithNewItem>(dlg, "layers_list");
                 Ui.OnNext(f => f.Text == newKey && f.Controls.OfType<TextBox>().Any(), f =>
                 {
-                    f.Controls.OfType<TextBox>().First().Text = "drogi";
+                    f.Controls.OfType<TextBox>().First().Text = "drogi gminne";
                     f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 });
                 list.SelectedItem = newKey;
@@ -246,8 +247,9 @@ namespace GIS.Tests
                 Ui.Click(dlg, "cancel_button");
             });
 
-            Assert.Equal(new List<string> { "drogi", newKey }, layers);
-            Assert.Equal("drogi", selected);
+            Assert.Equal(new List<string> { "drogi gminne", newKey }, layers);
+            Assert.Equal("drogi gminne", selected);
+            Assert.Equal("drogi gminne", options.LayerOptions.Layer);
         }
 
         [Fact]

@@ -32,10 +32,6 @@ namespace GIS.Tests
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
             grid.NotifyCurrentCellDirty(true);
-            // Typing into the new row adds the next new row; Mono's grid does not report it.
-            if (grid.Rows[row].IsNewRow)
-                typeof(DataGridView).GetMethod("OnRowsAdded", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(grid, new object[] { new DataGridViewRowsAddedEventArgs(row + 1, 1) });
             grid.EndEdit();
         }
 
@@ -56,8 +52,7 @@ namespace GIS.Tests
             Assert.Equal(new List<string> { "id", "class", "tunel", "peron", "udostępniono" }, names);
             Assert.Equal(new List<string> { "liczba całkowita", "text", "Tak/Nie", "liczba całkowita", "czas" }, types);
             var rails = dlg.Tables[1];
-            Assert.Equal(new[] { "id", "class", "tunnel", "peron", "udostępniono" }, rails.Columns.Cast<DataColumn>().Take(5).Select(c => c.ColumnName));
-            Assert.Equal(6, rails.Columns.Count);
+            Assert.Equal(new[] { "id", "class", "tunnel", "peron", "udostępniono", "speed" }, rails.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(3, dlg.Tables.Count);
             Assert.Equal(new Gis_Texts().get("IDS_Table_NewTable_Name"), dlg.Tables[2].TableName);
         }
@@ -145,6 +140,45 @@ namespace GIS.Tests
             Assert.Equal(new List<string> { "NAME", "POP" }, properties);
             Assert.Equal("POP>700 or NAME='O''Hara'", query);
             Assert.Equal(new[] { "Kraków", "O'Hara" }, table.Select(query).Select(r => (string)r["NAME"]));
+        }
+
+        [Fact]
+        public void SelectGridQuotesAStringConditionAddedInTheNewRow()
+        {
+            var table = new DataTable();
+            table.Columns.Add("district", typeof(string));
+            table.Columns.Add("area", typeof(double));
+            table.Columns.Add("owner", typeof(string));
+            table.Rows.Add("North", 1.5, "Kowalski");
+            table.Rows.Add("North", 2.0, "Nowak");
+            table.Rows.Add("South", 3.0, "Wiśniewski");
+            string query = null;
+
+            ShowSelectGrid(table, grid =>
+            {
+                Pick(grid, Gis_Select_grid.COLUMN_PROPERTY_NAME, 0, "district");
+                Edit(grid, grid.Columns[Gis_Select_grid.COLUMN_VALUE_NAME].Index, 0, "North");
+                Pick(grid, Gis_Select_grid.COLUMN_OPERATOR_NAME, 0, "AND");
+                Pick(grid, Gis_Select_grid.COLUMN_PROPERTY_NAME, 1, "owner");
+                Pick(grid, Gis_Select_grid.COLUMN_COMPARE_NAME, 1, Gis_Select_grid.Data_Compare_Column.CONTAINS);
+                Edit(grid, grid.Columns[Gis_Select_grid.COLUMN_VALUE_NAME].Index, 1, "ski");
+                query = grid.Query();
+            });
+
+            Assert.Equal("district='North' and owner LIKE '%ski%'", query);
+            Assert.Equal(new[] { 1.5 }, table.Select(query).Select(r => (double)r["area"]));
+        }
+
+        /// <summary>
+        /// Picks an entry of a combo cell as a person does: enters the cell, picks, leaves.
+        /// </summary>
+        static void Pick(DataGridView grid, string column, int row, string item)
+        {
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            ((ComboBox)grid.EditingControl).SelectedItem = item;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
         }
 
         [Fact]
