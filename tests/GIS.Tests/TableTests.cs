@@ -156,29 +156,18 @@ namespace GIS.Tests
 
             ShowSelectGrid(table, grid =>
             {
-                Pick(grid, Gis_Select_grid.COLUMN_PROPERTY_NAME, 0, "district");
-                Edit(grid, grid.Columns[Gis_Select_grid.COLUMN_VALUE_NAME].Index, 0, "North");
-                Pick(grid, Gis_Select_grid.COLUMN_OPERATOR_NAME, 0, "AND");
-                Pick(grid, Gis_Select_grid.COLUMN_PROPERTY_NAME, 1, "owner");
-                Pick(grid, Gis_Select_grid.COLUMN_COMPARE_NAME, 1, Gis_Select_grid.Data_Compare_Column.CONTAINS);
-                Edit(grid, grid.Columns[Gis_Select_grid.COLUMN_VALUE_NAME].Index, 1, "ski");
+                int property = grid.Columns[Gis_Select_grid.COLUMN_PROPERTY_NAME].Index, value = grid.Columns[Gis_Select_grid.COLUMN_VALUE_NAME].Index;
+                Edit(grid, property, 0, "district");
+                Edit(grid, value, 0, "North");
+                Edit(grid, grid.Columns[Gis_Select_grid.COLUMN_OPERATOR_NAME].Index, 0, "AND");
+                Edit(grid, property, 1, "owner");
+                Edit(grid, grid.Columns[Gis_Select_grid.COLUMN_COMPARE_NAME].Index, 1, Gis_Select_grid.Data_Compare_Column.CONTAINS);
+                Edit(grid, value, 1, "ski");
                 query = grid.Query();
             });
 
             Assert.Equal("district='North' and owner LIKE '%ski%'", query);
             Assert.Equal(new[] { 1.5 }, table.Select(query).Select(r => (double)r["area"]));
-        }
-
-        /// <summary>
-        /// Picks an entry of a combo cell as a person does: enters the cell, picks, leaves.
-        /// </summary>
-        static void Pick(DataGridView grid, string column, int row, string item)
-        {
-            grid.CurrentCell = grid[column, row];
-            grid.BeginEdit(true);
-            ((ComboBox)grid.EditingControl).SelectedItem = item;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
         }
 
         [Fact]
