@@ -229,7 +229,7 @@ namespace GIS.Controls
             TransformDrawingClicked(this, new EventArgs());
         }
 
-        public ProjectionInfo SelectedProjection {  get { return localizedProjections.Get(Crs_combo.SelectedText); } }
+        public ProjectionInfo SelectedProjection {  get { return localizedProjections.Get(Crs_combo.Text); } }
 
         /// <summary>
         /// Drops the binding. LANSARA then returns null unless a projection is fixed.

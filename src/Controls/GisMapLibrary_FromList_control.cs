@@ -61,9 +61,10 @@ namespace GIS.Controls
         {
             var param = e as PathSelectedEventArgs;
             var key = System.IO.Path.GetFileName(param.Path);
-            // Dictionary Add throws when a folder with the same name is already listed, even if
-            // its full path differs.
-            _libs.Maps.Add(key, param.Path);
+            // A folder picked again keeps its entry; another folder of a listed name is listed
+            // under its full path.
+            if (_libs.Maps.ContainsKey(key) && _libs.Maps[key] != param.Path) key = param.Path;
+            _libs.Maps[key] = param.Path;
             DisplayLibraries();
             // Selecting by value needs the rebind above to have run first, or the new path is not
             // in the list yet.

@@ -83,12 +83,13 @@ namespace GIS.Controls
         {
             if (String.IsNullOrEmpty(txt))
                 return double.NaN;
-            // Accepts a dot as decimal mark in any culture, then drops group separators; in a
-            // culture whose group separator is a dot, "1.5" is read as 15 because of this order.
-            txt = txt.Replace(".", format.NumberDecimalSeparator);
+            // Accepts a dot as decimal mark in any culture, unless the text already holds the
+            // culture's decimal mark, then drops group separators; so "1.234,5000", which the Bbox
+            // setter writes in a culture whose group separator is a dot, is read as 1234.5.
+            if (!txt.Contains(format.NumberDecimalSeparator)) txt = txt.Replace(".", format.NumberDecimalSeparator);
             txt = txt.Replace(format.NumberGroupSeparator, "");
             // Throws FormatException on non-numeric text; the Bbox getter catches this and returns
-            // null.
+            // null, and IsValueInRange reads it as out of range.
             return double.Parse(txt, format);
         }
         Point CreatePoint(System.Windows.Forms.TextBox c1, System.Windows.Forms.TextBox c2)
@@ -110,8 +111,10 @@ namespace GIS.Controls
 
             if (String.IsNullOrEmpty(n.Text))
                 return false;
-            var val = ValueOf(n);
-            if (val == double.NaN) return false;
+            double val;
+            try { val = ValueOf(n); }
+            catch (FormatException) { return false; }
+            if (double.IsNaN(val)) return false;
             var limits = Limits(n);
             // No bounds in the tooltip means any number is accepted.
             if (limits == null)

@@ -51,6 +51,8 @@ namespace GIS.LANSARA
 	        }
             catch
             {
+                // Nothing read from a file that fails is kept, so a later call reads it again.
+                projs.Clear();
                 return null;
             }
 	    }

@@ -24,7 +24,7 @@ namespace GIS.LANSARA
         /// </summary>
         public ProjectionInfo Ask()
         {
-            LANSARASelector_Form f = new LANSARASelector_Form(_txts, Projections, activeProjection, _okButton_label);
+            using LANSARASelector_Form f = new LANSARASelector_Form(_txts, Projections, activeProjection, _okButton_label);
             var r = f.ShowDialog();
 
             if (r != DialogResult.OK) return null;

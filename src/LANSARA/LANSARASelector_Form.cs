@@ -97,7 +97,8 @@ namespace GIS.LANSARA
 
         private void OK_btn_Click(object sender, EventArgs e)
         {
-            object item = _systems_list.SelectedValue;
+            // The checked system wins over the highlighted one.
+            object item = _systems_list.CheckedItems.Count > 0 ? ((KeyValuePair<string, ProjectionInfo>)_systems_list.CheckedItems[0]).Value : _systems_list.SelectedValue;
             SelectedProjection = item as ProjectionInfo;
             Close();
         }

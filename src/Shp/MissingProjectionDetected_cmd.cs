@@ -38,7 +38,7 @@ namespace GIS.Shp
 
         private  string AskForProjection()
         {
-            OpenFileDialog dialog = new OpenFileDialog();
+            using OpenFileDialog dialog = new OpenFileDialog();
             dialog.AddExtension = true;
             dialog.CheckFileExists = true;
             dialog.InitialDirectory = _projectionsPath;
@@ -57,9 +57,9 @@ namespace GIS.Shp
         private void MissingProjectionSelected(string prjpath)
         {
             string shpdir = Path.GetDirectoryName(_shppath);
-            // Keeps the chosen file's extension, e.g. "C:\d\roads.shp" and "x.prj" give
-            // "C:\d\roads.prj".
-            string copyTo = shpdir +Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(_shppath) + Path.GetExtension(prjpath);
+            // Always a .prj, whatever the chosen file's extension, e.g. "C:\d\roads.shp" and
+            // "x.txt" give "C:\d\roads.prj".
+            string copyTo = shpdir +Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(_shppath) + ".prj";
             // Without the overwrite flag, File.Copy throws IOException if the target already
             // exists.
             File.Copy(prjpath, copyTo);

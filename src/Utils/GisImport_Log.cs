@@ -57,10 +57,9 @@ namespace GIS.Utils
             System.Net.ServicePointManager.Expect100Continue = true;
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
-            // Without a completion option, GetAsync reads the whole body before returning. The
-            // long timeout therefore covers the full transfer, and the copy loop reads buffered
-            // content.
-            using (var response = await _httpClient.GetAsync(_downloadUrl))
+            // GetAsync returns once the headers are read, so the copy loop reads the body as it
+            // arrives and reports progress and checks cancellation along the way.
+            using (var response = await _httpClient.GetAsync(_downloadUrl, HttpCompletionOption.ResponseHeadersRead))
             {
                 await DownloadFileFromHttpResponseMessage(response);
             }

@@ -48,6 +48,9 @@ namespace GIS.Tests
             var fromFile = provider.Projection("http://example.org/crs/2177");
             Assert.Equal(2177, fromFile.AuthorityCode);
 
+            File.WriteAllLines(dir + "twice.txt", new[] { "2180\tPL-1992", "2177\tPL-1992" });
+            Assert.Null(NamedProjections.Read(dir + "twice.txt"));
+            Assert.Null(NamedProjections.Read(dir + "twice.txt"));
             File.WriteAllLines(dir + "names.txt", new[] { "2180\tPL-1992", "x\tbad", "", "2177\tPL-2000/6" });
             Projections named = NamedProjections.Read(dir + "names.txt");
             Assert.Equal(new[] { "PL-1992", "PL-2000/6" }, named.Names);
@@ -72,6 +75,7 @@ namespace GIS.Tests
             string shp = ShpImportTests.Roads();
             Assert.Equal(new[] { "10", "20" }, new SHP_ReadCodesFromShxFile(shp, "CODE").Codes);
             Assert.Equal(new[] { "main", "side" }, new SHP_ReadCodesFromShxFile(Path.ChangeExtension(shp, ".shx"), "KIND").Codes);
+            Assert.Equal(new[] { "A1", "B2", "C3" }, new SHP_ReadCodesFromShxFile(Shapefile.OpenFile(shp), "NAME").Codes);
         }
     }
 }

@@ -170,6 +170,8 @@ namespace GIS.Tests
                 var combo = Ui.Get<ComboBox>(free, "Crs_combo");
                 Assert.Equal(new[] { "PL-1992" }, combo.Items.Cast<KeyValuePair<string, ProjectionInfo>>().Select(i => i.Key));
                 Assert.Equal(2180, free.LANSARA.AuthorityCode);
+                combo.SelectedIndex = 0;
+                Assert.Same(named["PL-1992"], free.SelectedProjection);
 
                 fixd.Display(server, server[0]);
                 Assert.Equal(2177, fixd.LANSARA.AuthorityCode);
@@ -190,7 +192,28 @@ namespace GIS.Tests
                 Assert.True(c.IsBBoxInRange());
                 Ui.Get<TextBox>(c, "N_txt").Text = "20";
                 Assert.False(c.IsBBoxInRange());
+                Ui.Get<TextBox>(c, "N_txt").Text = "-";
+                Assert.False(c.IsBBoxInRange());
             }
+        }
+
+        [Fact]
+        public void Range_reads_back_the_grouped_numbers_it_writes()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var c = new GisRange_control(texts, log);
+                using (Host(c))
+                {
+                    c.Range = new BBox(0, 0, 10000, 10000);
+                    c.Bbox = new BBox(1234.5, 2, 5000, 8);
+                    Assert.Equal(new[] { 1234.5, 2, 5000, 8 }, new[] { c.Bbox.Min.X, c.Bbox.Min.Y, c.Bbox.Max.X, c.Bbox.Max.Y });
+                    Assert.True(c.IsBBoxInRange());
+                }
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]

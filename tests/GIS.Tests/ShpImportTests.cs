@@ -257,20 +257,25 @@ namespace GIS.Tests
         {
             var texts = new Gis_Texts();
             List<string> keys = null;
-            string reported = null;
+            string reported = null, browsed = null;
             ShowImport(HostOptions(), dlg =>
             {
                 var control = Ui.Field<GisMapLibrarySelector_ctrl>(dlg, "mapLibSelector_control");
                 control.PathSelectionChanged += e => reported = ((PathSelectedEventArgs)e).Path;
                 var list = control.Controls.OfType<ComboBox>().First();
-                keys = list.Items.Cast<KeyValuePair<string, string>>().Select(i => i.Key).ToList();
-                list.SelectedIndex = keys.IndexOf("mapy");
+                var listed = list.Items.Cast<KeyValuePair<string, string>>().Select(i => i.Key).ToList();
+                list.SelectedIndex = listed.IndexOf("mapy");
                 typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { EventArgs.Empty });
+                Assert.Equal("/tmp/mapy", reported);
+                // A browsed folder named like a listed one, as the folder dialog hands it on.
+                control.PathSelected(new PathSelectedEventArgs("/srv/mapy"));
+                browsed = control.MapLibraryPath;
+                keys = list.Items.Cast<KeyValuePair<string, string>>().Select(i => i.Key).ToList();
                 Ui.Click(dlg, "cancel_button");
             });
 
-            Assert.Equal(new[] { "mapy", texts.get("IDS_ImportSHP_Library_Option_NoLibrary"), texts.get("IDS_ImportSHP_Library_Option_Select") }, keys);
-            Assert.Equal("/tmp/mapy", reported);
+            Assert.Equal(new[] { "mapy", texts.get("IDS_ImportSHP_Library_Option_NoLibrary"), texts.get("IDS_ImportSHP_Library_Option_Select"), "/srv/mapy" }, keys);
+            Assert.Equal("/srv/mapy", browsed);
         }
     }
 }

@@ -21,12 +21,10 @@ namespace GIS.Shp.services
             Attribute = attribute;
         }
 
-        /// <summary>
-        /// Leaves Attribute unset, yet Codes reads rows by it.
-        /// </summary>
-        public SHP_ReadCodesFromShxFile(DotSpatial.Data.Shapefile file)
+        public SHP_ReadCodesFromShxFile(DotSpatial.Data.Shapefile file, string attribute)
         {
             sf = file;
+            Attribute = attribute;
         }
 
         /// <summary>
