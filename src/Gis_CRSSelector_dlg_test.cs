@@ -7,6 +7,7 @@ namespace GIS {
             // Shows the dialog modally with mock projections for a manual check.
             dlg = new LANSARA_Selector_dlg(new Mock_Projections());
             dlg.ShowDialog();
+            dlg.Dispose();
         }
     }
 }

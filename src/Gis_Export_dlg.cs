@@ -246,11 +246,10 @@ namespace GIS
         {
             if (Options == null) return;
             Options.Path = fileSave_Location_edit.Text;
-            // The advanced radio button has no matching mode, so choosing it leaves the previous
-            // Mode unchanged.
+            // The advanced choice picks entities too, so it gives the selected mode.
             if (selectAll.Checked) Options.Mode = Gis_Export_options.SelectionMode.all;
             else if (selectOnLayer.Checked) Options.Mode = Gis_Export_options.SelectionMode.bylayer;
-            else if (selectChoose.Checked) Options.Mode = Gis_Export_options.SelectionMode.selected;
+            else if (selectChoose.Checked || selectAdvanced.Checked) Options.Mode = Gis_Export_options.SelectionMode.selected;
             Options.CurentProjection = sourceLANSARA.Projection;
             Options.TargetProjection = targetLANSARA.Projection;
             Options.SplitByLayers = splitByLayers.Checked;

@@ -286,11 +286,11 @@ namespace GIS
         internal void RemoveSelectedRow()
         {
             var sel_cells = this.SelectedCells;
-            // Removing rows while iterating SelectedCells can change that collection, and two
-            // cells in one row make it remove that row twice.
-            foreach (DataGridViewCell cell in sel_cells)
+            // Each row of the selected cells, less the new row, is removed once, from a copy taken
+            // before the first removal changes SelectedCells.
+            foreach (DataGridViewRow row in sel_cells.Cast<DataGridViewCell>().Select(c => c.OwningRow).Where(r => !r.IsNewRow).Distinct().ToList())
             {
-                Rows.Remove(Rows[cell.RowIndex]);
+                Rows.Remove(row);
             }
         }
         /// <summary>
@@ -317,11 +317,12 @@ namespace GIS
                 var column_value_type = row.Cells[COLUMN_VALUE_NAME].ValueType;
 
                 string string_symbol = "";
-                // Only string-typed cells are quoted. Other types, including dates, are inserted
-                // as ToString text.
+                // String-typed cells are quoted and dates put between #. Values are written in the
+                // invariant culture, as the filter reads them.
                 if ( row.Cells[COLUMN_VALUE_NAME].ValueType == typeof(string)) string_symbol = "'";
+                if (row.Cells[COLUMN_VALUE_NAME].ValueType == typeof(DateTime)) string_symbol = "#";
 
-                string value_text = column_value.ToString();
+                string value_text = Convert.ToString(column_value, System.Globalization.CultureInfo.InvariantCulture);
                 // Single quotes are doubled so that a string value cannot end its literal early.
                 if (string_symbol == "'") value_text = value_text.Replace("'", "''");
 
@@ -330,6 +331,7 @@ namespace GIS
                 {
                     _symbol = "%";
                     column_operator = " LIKE ";
+                    string_symbol = "'";
                 }
                 string add = operation  + column_name + column_operator
                     + string_symbol +_symbol+ value_text +_symbol+  string_symbol;
@@ -337,8 +339,9 @@ namespace GIS
                 var column_next = row.Cells[COLUMN_OPERATOR_NAME].Value;
                 if (column_next == null)continue;
                     // The joiner applies to the next included row only. With no later row it is
-                    // dropped and never appears at the end.
+                    // dropped and never appears at the end. NOT joins as "and not".
                     operation = " " + column_next.ToString().ToLower() + " ";
+                if (column_next.ToString() == "NOT") operation = " and not ";
             }
             return query;
         }

@@ -139,15 +139,18 @@ namespace GIS {
       /// </summary>
       void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e) {
 
+         // Without a table there is no column to change.
+         if(SelectedTable == null) return;
          object old = fields_grid[e.ColumnIndex, e.RowIndex].Value;
          object value = e.FormattedValue;      
          string field = null;
          // Mono raises no RowsAdded for the new row a person types a name in, and reads its cells
-         // as null until the row is committed, so its field is added here and renamed below.
+         // as null until the row is committed, so its field is added here, unless a refused name
+         // already added it, and the table's last column is renamed below.
          if(old == null && fields_grid.Rows[e.RowIndex].IsNewRow && Convert.ToString(value) != ""
             && e.ColumnIndex == fields_grid.Columns[Gis_TableCreator_grid.COLUMN_FIELD_NAME].Index) {
-            if(!SelectedTable.Columns.Contains(newDataColumnName())) AddField(e.RowIndex);
-            old = field = newDataColumnName();
+            if(string.IsNullOrEmpty(fields_grid.Rows[e.RowIndex].ErrorText)) AddField(e.RowIndex);
+            old = field = SelectedTable.Columns[SelectedTable.Columns.Count - 1].ColumnName;
          }
          // A null old value means the row was never filled, so nothing in the table changes.
          if(old == null) return;
@@ -201,8 +204,7 @@ namespace GIS {
       }
 
       /// <summary>
-      /// Every new column gets this same name, so it must be renamed before another is added to the
-      /// same table.
+      /// The name of every new column; AddField appends "_" while the table already has it.
       /// </summary>
       protected virtual string newDataColumnName() {
          return "___test___";      
@@ -214,9 +216,10 @@ namespace GIS {
 
       protected virtual void AddField(int index) {
 
-         if(index < 0) return;
+         if(index < 0 || SelectedTable == null) return;
    
          DataColumn newcol = newDataColumn();
+         while(SelectedTable.Columns.Contains(newcol.ColumnName)) newcol.ColumnName += "_";
          _tables[table_list.LastSelIndex].Columns.Add(newcol);
          fields_grid.Insert(newcol, index); 
       }
@@ -302,9 +305,9 @@ namespace GIS {
       }
 
       /// <summary>
-      /// Null when no table list was set; otherwise the entry at the last selected list index.
+      /// Null when no table list was set or it has no table at the last selected list index.
       /// </summary>
-      protected DataTable SelectedTable => Tables == null ? (DataTable)null : Tables[table_list.LastSelIndex];
+      protected DataTable SelectedTable => Tables?.ElementAtOrDefault(table_list.LastSelIndex);
 
       void On_CellEnter(object sender, DataGridViewCellEventArgs e) {
          // Header cells report -1 for the row or column.

@@ -45,6 +45,7 @@ namespace GIS {
          dlg.SetDataTypeLabels(types_names);
 
          dlg.ShowDialog();
+         dlg.Dispose();
       }
    }
 
@@ -68,6 +69,7 @@ namespace GIS {
          dlg.SetTables(tables);
 
          dlg.ShowDialog();
+         dlg.Dispose();
       }
    }
 }

@@ -19,7 +19,7 @@ namespace GIS {
       public List<string> Tables {
          set {
             SetTables(value);
-            tables_list.SelectedText = SelectedTableName;
+            tables_list.SelectedItem = SelectedTableName;
          }
       }
       public void SetTables(List<DataTable> tables) {

@@ -81,8 +81,7 @@ namespace GIS
                 GMLReader rd = new GMLReader();
                 IGeometry g = rd.Read(p.OuterXml.ToString());
 
-                // Throws when a polygon has no gml:id attribute.
-                if (p.Attributes["gml:id"].Value == "geom.6a2dfe21-3597-4a94-9d0c-dd43c7e28315")
+                if (p.Attributes["gml:id"]?.Value == "geom.6a2dfe21-3597-4a94-9d0c-dd43c7e28315")
                 {
                     Console.WriteLine(p);
                 }

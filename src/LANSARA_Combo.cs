@@ -7,8 +7,8 @@ using DotSpatial.Projections;
 namespace GIS {
     public partial class LANSARA_Combo : UserControl {
         /// <summary>
-        /// Stays null until Add gets a collection; Select then only shows the projection's text,
-        /// without listing it.
+        /// Stays null until Add gets a collection; Select then lists and shows the projection's
+        /// text, and Projection gives null.
         /// </summary>
         private Projections _projections = null;
 
@@ -46,7 +46,7 @@ namespace GIS {
         }
         internal ProjectionInfo Projection {
             get {
-                var result = _projections.Get(CRS_list.Text);
+                var result = _projections?.Get(CRS_list.Text);
                 return result;
             }
             set {
@@ -65,7 +65,7 @@ namespace GIS {
             }
 
             if (_projections == null) {
-                CRS_list.SelectedText = projection.ToString();
+                CRS_list.SelectedIndex = CRS_list.Items.Add(projection.ToString());
                 return;
             }
             string nm = _projections.Name(projection);

@@ -62,14 +62,14 @@ namespace GIS
         }
         /// <summary>
         /// The copy is built from names found in this instance, not in the source. Entries unknown
-        /// here get a null name, and adding a null key makes Add throw.
+        /// here keep their name in the source.
         /// </summary>
         public Projections CopyOf(Projections projectionInfos)
         {
             Projections projections = new Projections();
             foreach (var projection in projectionInfos)
             {
-                string name = Name(projection.Value);
+                string name = Name(projection.Value) ?? projection.Key;
                 if (!projections.Keys.Contains(name))
                 {
                     projections.Add(name, projection.Value);

@@ -253,7 +253,6 @@ namespace GIS {
         }
 
         private void loadMem() {
-            load(Options.LayerOptions);
             if(Options.DrawLabels) {
                 label_check.CheckState = CheckState.Checked;
             } else {
@@ -269,6 +268,8 @@ namespace GIS {
             // saved choice.
             OnFileSelected(Options.SelectedPath);
             targetLANSARA.Select(Options.Projection);
+            // After the file, so that a saved layer field is among the fields listed.
+            load(Options.LayerOptions);
 
             // Options.SymbolsOptions is dereferenced here without a null check, so Options must
             // come with SymbolsOptions already set before the form loads.
@@ -473,7 +474,7 @@ namespace GIS {
         /// attribute are left to saveLabelingOptions.
         /// </summary>
         private void label_options_Click(object sender, EventArgs e) {
-            var f = newlabelingDlg();
+            using var f = newlabelingDlg();
             f.Options = Options.Labeling;
 
             f.TextStyles = TextStyles;
@@ -541,7 +542,7 @@ namespace GIS {
             layers_list.BackColor = SystemColors.Window;
         }
         private void hatch_advanced_button_Click(object sender, EventArgs e) {
-            var f = newHatchOptionsSelector();
+            using var f = newHatchOptionsSelector();
             f.Options = Options.Hatching;
 
             DialogResult rc = f.ShowDialog();
@@ -882,6 +883,8 @@ namespace GIS {
             this.general_group.PerformLayout();
             this.polygon_group.ResumeLayout(false);
             this.polygon_group.PerformLayout();
+            this.LANSARA_group.ResumeLayout(false);
+            this.LANSARA_group.PerformLayout();
             this.symbols_group.ResumeLayout(false);
             this.symbols_group.PerformLayout();
             this.ResumeLayout(false);

@@ -47,10 +47,16 @@ namespace GIS.Tests
         }
 
         [Fact]
-        public void CancelClosesWithCancel()
+        public void CancelClosesWithCancel_AndTheAdvancedChoiceGivesTheSelectedMode()
         {
-            Gis_Export_dlg dlg = new Gis_Export_dlg(new Gis_Export_options(), new PL_Projections(), new Gis_Texts(), null);
-            Assert.Equal(DialogResult.Cancel, Ui.Show(dlg, () => Ui.Click(dlg, "cancelButton")));
+            var opts = new Gis_Export_options { Mode = Gis_Export_options.SelectionMode.bylayer };
+            Gis_Export_dlg dlg = new Gis_Export_dlg(opts, new PL_Projections(), new Gis_Texts(), null);
+            Assert.Equal(DialogResult.Cancel, Ui.Show(dlg, () =>
+            {
+                Ui.Get<RadioButton>(dlg, "selectAdvanced").Checked = true;
+                Ui.Click(dlg, "cancelButton");
+            }));
+            Assert.Equal(Gis_Export_options.SelectionMode.selected, opts.Mode);
         }
     }
 }

@@ -47,6 +47,7 @@ namespace GIS.Tests
                 Edit(grid, 0, 2, "tunnel");
                 Edit(grid, 0, 5, "speed");
                 tables.SelectedIndex = tables.Items.Count - 1;
+                Edit(grid, 0, 1, "pump");
             });
 
             Assert.Equal(new List<string> { "id", "class", "tunel", "peron", "udostępniono" }, names);
@@ -55,6 +56,24 @@ namespace GIS.Tests
             Assert.Equal(new[] { "id", "class", "tunnel", "peron", "udostępniono", "speed" }, rails.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             Assert.Equal(3, dlg.Tables.Count);
             Assert.Equal(new Gis_Texts().get("IDS_Table_NewTable_Name"), dlg.Tables[2].TableName);
+            Assert.Equal(new[] { "___test___", "pump" }, dlg.Tables[2].Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+        }
+
+        [Fact]
+        public void TableCreatorWithoutTablesTakesAFieldRowAndChangesNoTable()
+        {
+            var dlg = new Gis_TableCreator_dlg(new Gis_Texts());
+            Exception error = null;
+            Ui.Show(dlg, () =>
+            {
+                var grid = Ui.Get<DataGridView>(dlg, "fields_grid");
+                // Mono hands an exception from the grid's handlers to DataError.
+                grid.DataError += (s, e) => error = e.Exception;
+                Edit(grid, 0, 0, "pump");
+                dlg.Close();
+            });
+            Assert.Null(error);
+            Assert.Null(dlg.Tables);
         }
 
         [Fact]
@@ -168,6 +187,41 @@ namespace GIS.Tests
 
             Assert.Equal("district='North' and owner LIKE '%ski%'", query);
             Assert.Equal(new[] { 1.5 }, table.Select(query).Select(r => (double)r["area"]));
+        }
+
+        [Fact]
+        public void SelectGridWritesDecimalsAndDatesAsTheFilterReadsThem_NotExcludes_AndRemovesARowOnce()
+        {
+            var table = new DataTable();
+            table.Columns.Add("area", typeof(double));
+            table.Columns.Add("built", typeof(DateTime));
+            table.Rows.Add(1.5, new DateTime(2020, 5, 1));
+            table.Rows.Add(1.5, new DateTime(2021, 5, 1));
+            table.Rows.Add(2.5, new DateTime(2020, 5, 1));
+            string query = null, rest = null;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+            try
+            {
+                ShowSelectGrid(table, grid =>
+                {
+                    grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 0].Value = "area";
+                    grid[Gis_Select_grid.COLUMN_VALUE_NAME, 0].Value = 1.5;
+                    grid.AddRow();
+                    grid[Gis_Select_grid.COLUMN_OPERATOR_NAME, 0].Value = "NOT";
+                    grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 1].Value = "built";
+                    grid[Gis_Select_grid.COLUMN_VALUE_NAME, 1].Value = new DateTime(2021, 5, 1);
+                    query = grid.Query();
+                    grid.ClearSelection();
+                    grid[Gis_Select_grid.COLUMN_PROPERTY_NAME, 1].Selected = true;
+                    grid[Gis_Select_grid.COLUMN_VALUE_NAME, 1].Selected = true;
+                    grid.RemoveSelectedRow();
+                    rest = grid.Query();
+                });
+                Assert.Equal(new[] { new DateTime(2020, 5, 1) }, table.Select(query).Select(r => (DateTime)r["built"]));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal("area=1.5", rest);
         }
 
         [Fact]
