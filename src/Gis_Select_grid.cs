@@ -320,7 +320,7 @@ namespace GIS
                 // String-typed cells are quoted and dates put between #. Values are written in the
                 // invariant culture, as the filter reads them.
                 if ( row.Cells[COLUMN_VALUE_NAME].ValueType == typeof(string)) string_symbol = "'";
-                if (row.Cells[COLUMN_VALUE_NAME].ValueType == typeof(DateTime)) string_symbol = "#";
+                if (column_value_type == typeof(DateTime)) string_symbol = "#";
 
                 string value_text = Convert.ToString(column_value, System.Globalization.CultureInfo.InvariantCulture);
                 // Single quotes are doubled so that a string value cannot end its literal early.
