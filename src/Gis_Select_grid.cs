@@ -110,11 +110,11 @@ namespace GIS
         {
             // InitColumns must run before SetTable or AddRow, because both look columns up by
             // name.
-            int i_name = this.Columns.Add(new GisPropertyColumn());
-            int i_compare = this.Columns.Add(new Data_Compare_Column());
-            int i_value = this.Columns.Add(new Data_Value_Column());
-            int i_sel = this.Columns.Add(new GisSelectColumn());
-            int i_oper = this.Columns.Add(new Data_Operator_Column());;
+            this.Columns.Add(new GisPropertyColumn());
+            this.Columns.Add(new Data_Compare_Column());
+            this.Columns.Add(new Data_Value_Column());
+            this.Columns.Add(new GisSelectColumn());
+            this.Columns.Add(new Data_Operator_Column());
 
             this.CellValueChanged += Gis_Select_grid_CellValueChanged;
         }
@@ -243,7 +243,7 @@ namespace GIS
 
             // Distinct values include DBNull when the column has nulls. Sort requires the values
             // to be mutually comparable, or it throws.
-            var values = _table.AsEnumerable().Select(r => r.Field<object>(columnName)).ToList().Distinct().ToList();
+            var values = _table.AsEnumerable().Select(r => r.Field<object>(columnName)).Distinct().ToList();
             values.Sort();
 
             UniqueValues_dlg ids_frm = new UniqueValues_dlg();

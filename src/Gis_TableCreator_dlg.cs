@@ -66,7 +66,6 @@ namespace GIS {
          get { return fields_grid.Table; }
       }
       void OnClosing(object sender, FormClosingEventArgs e) {
-        var table = fields_grid.Table;
       }
 
       public void SetDataTypeLabels(Dictionary<Type, string> datatypes) {
@@ -227,8 +226,6 @@ namespace GIS {
       void OnTableNameKeyDown(object sender, KeyEventArgs e) {
 
          if(e.KeyCode != Keys.Return) return;
-         var tablebox = sender as Gis_Tables_Combo;
-         var tableName = table_list.Text;
       }
 
       void OnTableLeave(object sender, EventArgs e) {
@@ -253,9 +250,7 @@ namespace GIS {
          int lastselindex = table_list.LastSelIndex;
          if(lastselindex < 0) { return; }
 
-         DataTable table = SelectedTable;
-
-         bool isRenamed = RenameTable(table, newTableName);
+         RenameTable(SelectedTable, newTableName);
 
       }
 

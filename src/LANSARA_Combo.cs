@@ -46,8 +46,7 @@ namespace GIS {
         }
         internal ProjectionInfo Projection {
             get {
-                var result = _projections?.Get(CRS_list.Text);
-                return result;
+                return _projections?.Get(CRS_list.Text);
             }
             set {
                 Select(value);

@@ -23,8 +23,7 @@ namespace GIS
             }
             int colorIndex = BaseRandomizer.Next(1, 24);
             colorIndex = colorIndex * 10 + Subrandomizer.Next(0, 3);
-            short color = Convert.ToInt16(colorIndex);
-            return color;
+            return Convert.ToInt16(colorIndex);
         }
     }
 }

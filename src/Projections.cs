@@ -20,8 +20,7 @@ namespace GIS
             {
                 return null;
             }
-            var info = this.First(s => s.Key == name).Value;
-            return info;
+            return this.First(s => s.Key == name).Value;
         }
         // return name of projection given ProjectionInfo
         public string Name(ProjectionInfo projection)

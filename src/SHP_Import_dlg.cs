@@ -226,10 +226,9 @@ namespace GIS {
             saveLabelingOptions();
             Options.FormatsPath = SelectedGisLibrary;
             Options.FormatColumn = library_symbols_list.Text;
-            var fc = library_symbols_list.Text;
             // The symbols options are rebuilt on every save with the enable flag passed as true,
             // whatever the state of the library selector.
-            Options.SymbolsOptions = new SHP_Import_Symbols_Options(SelectedGisLibrary, fc, true);
+            Options.SymbolsOptions = new SHP_Import_Symbols_Options(SelectedGisLibrary, library_symbols_list.Text, true);
         }
 
         internal void saveLabelingOptions() {
@@ -449,7 +448,7 @@ namespace GIS {
             }
             catch (Exception e) {
                 Print(Environment.NewLine);
-                Print((object)e);
+                Print(e);
                 Print(": " + key + " " + label);
             }
         }
@@ -463,7 +462,7 @@ namespace GIS {
             }
             catch (Exception e) {
                 Print(Environment.NewLine);
-                Print((object)e);
+                Print(e);
                 Print(": " + key + " " + label);
             }
         }
@@ -549,8 +548,7 @@ namespace GIS {
 
             // The hatching options are replaced only when the hatch dialog returns OK.
             if (rc != DialogResult.OK) return;
-            var opts = f.Options;
-            Options.Hatching = opts;
+            Options.Hatching = f.Options;
 
         }
 
@@ -577,7 +575,6 @@ namespace GIS {
 
         #region for tests
         void printSelectedPath(EventArgs e) {
-            var e2 = e as PathSelectedEventArgs;
         }
         #endregion
         #endregion

@@ -15,7 +15,6 @@ namespace GIS.Controls
 
         void OnSelectionChanged(object sender, EventArgs e)
         {
-            var c = sender as ComboBox;
         }
         public override ILibrariesRepo Libraries
         {
@@ -95,8 +94,7 @@ namespace GIS.Controls
                 var pth = MapsLibraries_list.SelectedValue;
                 if (pth == null)
                     return "";
-                var txt = pth.ToString();
-                return txt;
+                return pth.ToString();
             }
             set
             {

@@ -48,7 +48,6 @@ namespace GIS.Controls
             S_txt.Cue = "S";
             W_txt.Cue = "W";
             E_txt.Cue = "E";
-            var str = _texts.get("IDS_Area_SelectCoordinate");
             toolTip.SetToolTip(N_txt, _texts.get("IDS_Area_SelectCoordinate") + "N");
             toolTip.SetToolTip(S_txt, _texts.get("IDS_Area_SelectCoordinate") + "S");
             toolTip.SetToolTip(W_txt, _texts.get("IDS_Area_SelectCoordinate") + "W");
@@ -181,8 +180,7 @@ namespace GIS.Controls
 
                 // Example: a range from 2 to 8 gives "...: <2.0000 , 8.0000>" in an English
                 // culture.
-                var txt = _texts.get("IDS_Area_PromptRange") + ": <" + min_ + " , " + max_ + ">";
-                return txt;
+                return _texts.get("IDS_Area_PromptRange") + ": <" + min_ + " , " + max_ + ">";
             }
         }
         string YRange_message
@@ -194,8 +192,7 @@ namespace GIS.Controls
                 var min_ = string.Format("{0:N4}", bBox.Min.Y);
                 var max_ = string.Format("{0:N4}", bBox.Max.Y);
 
-                var txt = _texts.get("IDS_Area_PromptRange") + ": <" + min_ + " , " + max_ + ">";
-                return txt;
+                return _texts.get("IDS_Area_PromptRange") + ": <" + min_ + " , " + max_ + ">";
             }
         }
         public BBox Range

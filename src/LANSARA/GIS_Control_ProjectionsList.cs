@@ -79,13 +79,13 @@ namespace GIS.LANSARA
         {
             // Returns null for a null or null-valued box, or for a missing source or target
             // system.
-            if ((object)box == null)
+            if (box == null)
                 return null;
             if (box.IsNull())
                 return null;
-            if ((object)source == null)
+            if (source == null)
                 return null;
-            if ((object)dest == null)
+            if (dest == null)
                 return null;
 
             // Only the min and max corners are reprojected, and Z is set to 0 for both.

@@ -75,7 +75,7 @@ namespace GIS.LANSARA
         {
             get
             {
-                return _systems_list.SelectedValue as ProjectionInfo; ;
+                return _systems_list.SelectedValue as ProjectionInfo;
             }
             set
             {

@@ -50,8 +50,7 @@ namespace GIS.Shp
             DialogResult ret = dialog.ShowDialog();
 
             if (ret != DialogResult.OK) return "";
-            string file = dialog.FileName;
-            return file;
+            return dialog.FileName;
         }
 
         private void MissingProjectionSelected(string prjpath)
