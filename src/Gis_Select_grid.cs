@@ -149,15 +149,15 @@ namespace GIS
             this.Rows.Clear();
 
             var property = Columns[COLUMN_PROPERTY_NAME];
-            var cbid_1 = property as DataGridViewComboBoxColumn;
-            cbid_1.Items.Clear();
+            var propertyCombo = property as DataGridViewComboBoxColumn;
+            propertyCombo.Items.Clear();
 
             foreach (DataColumn col in table.Columns)
             {
                 if (isExcluded(col.ColumnName)) continue;
                 // Concatenating with an empty string uses DataColumn.ToString, which returns the
                 // column name unless an Expression is set.
-                cbid_1.Items.Add("" + col);
+                propertyCombo.Items.Add("" + col);
 
             }
             // A new table always starts with one empty condition row.
@@ -234,12 +234,12 @@ namespace GIS
                 base.OnCellClick(e);
                 return;
             }
-            var propertyColumn = Rows[e.RowIndex].Cells[COLUMN_PROPERTY_NAME]; var colunm_name = propertyColumn.Value;
-            if (colunm_name == null)
+            var propertyCell = Rows[e.RowIndex].Cells[COLUMN_PROPERTY_NAME]; var column_name = propertyCell.Value;
+            if (column_name == null)
             {
                 return;
             }
-            columnName = colunm_name.ToString();
+            columnName = column_name.ToString();
 
             // Distinct values include DBNull when the column has nulls. Sort requires the values
             // to be mutually comparable, or it throws.
@@ -270,8 +270,8 @@ namespace GIS
         {
             DataGridViewRow newRow = this.RowTemplate.Clone() as DataGridViewRow;
             int index = Rows.Add(newRow);
-            var cell_operator = Rows[index].Cells[COLUMN_COMPARE_NAME];
-            var dataCell_cmp = cell_operator as DataGridViewComboBoxCell;
+            var cell_compare = Rows[index].Cells[COLUMN_COMPARE_NAME];
+            var dataCell_cmp = cell_compare as DataGridViewComboBoxCell;
             // The first item "=" is the default comparison.
             dataCell_cmp.Value = dataCell_cmp.Items[0];
             // When a row is added after existing rows, the operator of the previous row is set to
@@ -319,22 +319,22 @@ namespace GIS
                 string string_symbol = "";
                 // String-typed cells are quoted and dates put between #. Values are written in the
                 // invariant culture, as the filter reads them.
-                if ( row.Cells[COLUMN_VALUE_NAME].ValueType == typeof(string)) string_symbol = "'";
+                if (column_value_type == typeof(string)) string_symbol = "'";
                 if (column_value_type == typeof(DateTime)) string_symbol = "#";
 
                 string value_text = Convert.ToString(column_value, System.Globalization.CultureInfo.InvariantCulture);
                 // Single quotes are doubled so that a string value cannot end its literal early.
                 if (string_symbol == "'") value_text = value_text.Replace("'", "''");
 
-                string _symbol = "";
-                if (row.Cells[COLUMN_COMPARE_NAME].Value.ToString() == " CONTAINS ")
+                string wildcard = "";
+                if (row.Cells[COLUMN_COMPARE_NAME].Value.ToString() == Data_Compare_Column.CONTAINS)
                 {
-                    _symbol = "%";
-                    column_operator = " LIKE ";
+                    wildcard = "%";
+                    column_operator = Data_Compare_Column.LIKE;
                     string_symbol = "'";
                 }
                 string add = operation  + column_name + column_operator
-                    + string_symbol +_symbol+ value_text +_symbol+  string_symbol;
+                    + string_symbol +wildcard+ value_text +wildcard+  string_symbol;
                 query += add;
                 var column_next = row.Cells[COLUMN_OPERATOR_NAME].Value;
                 if (column_next == null)continue;

@@ -274,11 +274,11 @@ namespace GIS {
             // come with SymbolsOptions already set before the form loads.
             if (Options.SymbolsOptions.Enable) {
                 SelectedGisLibrary = Options.SymbolsOptions.SymbolsPath;
-                var x = Options.SymbolsOptions.SymbolsCode;
+                var symbolsCode = Options.SymbolsOptions.SymbolsCode;
                 // The saved column is selected only if the reopened file still has it. Otherwise
                 // the list keeps whatever initAttributes left selected.
-                if (library_symbols_list.Items.Contains(x))
-                    library_symbols_list.SelectedItem = x;
+                if (library_symbols_list.Items.Contains(symbolsCode))
+                    library_symbols_list.SelectedItem = symbolsCode;
                 Libsctrl.Enabled = true;
                 library_symbols_list.Enabled = true;
                 mapLibSelector_control.Enabled = true;
@@ -381,8 +381,8 @@ namespace GIS {
         }
 
         private void OnMissingPRJDetected(string shpPath) {
-            var g = new MissingProjectionDetected_cmd(shpPath, _projectionsPath, _txts);
-            var result = g.Evaluate();
+            var command = new MissingProjectionDetected_cmd(shpPath, _projectionsPath, _txts);
+            var result = command.Evaluate();
             // The file is used only when the command reports success. Otherwise the selection is
             // abandoned.
             if(!result)

@@ -17,12 +17,12 @@ namespace GIS
         /// </summary>
         public DialogResult Select()
         {
-            ColorDialog warning_msg = new ColorDialog();
-            DialogResult result = warning_msg.ShowDialog();
+            ColorDialog dialog = new ColorDialog();
+            DialogResult result = dialog.ShowDialog();
 
             if (result != DialogResult.OK) return result;
 
-            _color = warning_msg.Color;
+            _color = dialog.Color;
 
             return result;
         }

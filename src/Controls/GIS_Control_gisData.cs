@@ -114,9 +114,8 @@ namespace GIS.Controls
             Capabilities_tree.Nodes.Clear();
             TreeNode tnRoot = Capabilities_tree.Nodes.Add(adress);
 
-            Dictionary<string, string>.Enumerator enumerator = data.GetEnumerator();
-            while (enumerator.MoveNext())
-                tnRoot.Nodes.Add(enumerator.Current.Key, enumerator.Current.Value);
+            foreach (var layer in data)
+                tnRoot.Nodes.Add(layer.Key, layer.Value);
 
             Capabilities_tree.Sort();
 

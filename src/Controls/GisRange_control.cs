@@ -335,16 +335,16 @@ namespace GIS.Controls
                         box.SetMaxY(Range.Max.Y);
                 }
 
-                var n = string.Format("{0:N4}", box.Min.X);
+                var w = string.Format("{0:N4}", box.Min.X);
                 var s = string.Format("{0:N4}", box.Min.Y);
                 var e = string.Format("{0:N4}", box.Max.X);
-                var w = string.Format("{0:N4}", box.Max.Y);
+                var n = string.Format("{0:N4}", box.Max.Y);
 
                 // Each field gets its own side: N gets the max Y, S the min Y, W the min X, E the
                 // max X. Each assignment triggers OnRangeChanged.
-                N_txt.Text = w;
+                N_txt.Text = n;
                 S_txt.Text = s;
-                W_txt.Text = n;
+                W_txt.Text = w;
                 E_txt.Text = e;
             }
         }

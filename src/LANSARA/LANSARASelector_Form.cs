@@ -112,8 +112,8 @@ namespace GIS.LANSARA
             if (e.NewValue == CheckState.Unchecked)
                 return;
 
-            CheckedListBox.CheckedIndexCollection italicizedItems = _systems_list.CheckedIndices;
-            foreach (int index in italicizedItems.Cast<int>().ToList())
+            CheckedListBox.CheckedIndexCollection checkedIndices = _systems_list.CheckedIndices;
+            foreach (int index in checkedIndices.Cast<int>().ToList())
             {
                 _systems_list.SetItemChecked(index, false);
             }

@@ -43,13 +43,13 @@ namespace GIS.LANSARA
             get => _code;
             set
             {
-                var mass = value.Split("/".ToArray(), StringSplitOptions.RemoveEmptyEntries);
-                if (mass == null)
+                var segments = value.Split("/".ToArray(), StringSplitOptions.RemoveEmptyEntries);
+                if (segments == null)
                     _code = "";
                 int code;
-                if (!int.TryParse(mass.LastOrDefault(), out code))
+                if (!int.TryParse(segments.LastOrDefault(), out code))
                     _code = "";
-                _code = mass.LastOrDefault() ?? "";
+                _code = segments.LastOrDefault() ?? "";
 
             }
         }

@@ -35,20 +35,20 @@ namespace GIS.LANSARA
                 {
                     // Empty entries are dropped, so "http:" and the double slash count as one
                     // segment; the example link gives seven segments.
-                    var mass = Link.Split("/".ToArray(), StringSplitOptions.RemoveEmptyEntries);
-                    if (mass == null)
+                    var segments = Link.Split("/".ToArray(), StringSplitOptions.RemoveEmptyEntries);
+                    if (segments == null)
                         return "";
-                    if (mass.Count() < 6)
+                    if (segments.Count() < 6)
                         return "";
                     // One segment must equal the host name exactly, not merely contain it.
-                    if (!mass.Contains("www.opengis.net"))
+                    if (!segments.Contains("www.opengis.net"))
                         return "";
                     int code;
-                    if (!int.TryParse(mass.Last(), out code))
+                    if (!int.TryParse(segments.Last(), out code))
                         return "";
                     // The last segment is returned unchanged, so the numeric-code parser parses it
                     // again.
-                    return mass.Last();
+                    return segments.Last();
                 }
             }
         }

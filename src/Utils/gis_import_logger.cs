@@ -151,9 +151,8 @@ namespace GIS.Utils
             StringBuilder txt = new StringBuilder();
             txt.Append(adress+": ");
             txt.Append("Layers:");
-            Dictionary<string, string>.Enumerator e = data.GetEnumerator();
-            while (e.MoveNext())
-                txt.Append(";["+e.Current.Key +"]=" +e.Current.Value);
+            foreach (var layer in data)
+                txt.Append(";["+layer.Key +"]=" +layer.Value);
             
             Print(txt.ToString());
         }

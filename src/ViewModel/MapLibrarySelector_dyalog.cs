@@ -48,9 +48,7 @@ namespace GIS.ViewModel
             // Both delegates receive the same path, PathSelected first.
             if (ret == DialogResult.OK)
             {
-                //1 PATH SET
                 PathSelected?.Invoke(new PathSelectedEventArgs(dialog.SelectedPath));
-                //2
                 PathSelectionChanged?.Invoke(new PathSelectedEventArgs(dialog.SelectedPath));
             }
         }
