@@ -1,151 +1,295 @@
 using GIS.Model;
 using Library;
-using System.IO;
-using System.Net.Http;
 using System;
+using System.Collections.Generic;
+using System.Text;
 using DotSpatial.Projections;
 
 namespace GIS.Utils
 {
-    public class SingleCommandLogger_TxtFile : Logger_TxtFile
+    public class TestDebug_GisImport_Log : GisImport_Log
     {
-        /// <summary>
-        /// Runs after the base constructor. File.Create truncates or creates the file and Dispose
-        /// releases the handle at once. An empty path skips this step.
-        /// </summary>
-        public SingleCommandLogger_TxtFile(string path,string cmd="") : base(path)
+        public TestDebug_GisImport_Log(string cmd) : base(new Logger_Debug(), cmd)
         {
-            if (string.IsNullOrEmpty(path)) return;
-     
-            File.Create(path).Dispose();
         }
     }
 
-    /// <summary>
-    /// Downloads one URL to one file and reports progress, cancellation and completion through
-    /// events.
-    /// </summary>
-    public class HttpClientDownloadWithProgress : IDisposable
+    public class GisImport_Log
     {
-        private readonly string _downloadUrl;
-        private readonly string _destinationFilePath;
+        /// <summary>
+        /// Print dereferences this field, so a null Log makes every method throw. Replacing it
+        /// redirects later messages.
+        /// </summary>
+        public Logger Log;
 
-        private HttpClient _httpClient;
-        private System.Threading.CancellationToken _token;
-
-        public HttpClientDownloadWithProgress(string downloadUrl, string destinationFilePath, System.Threading.CancellationToken token)
+        /// <summary>
+        /// Log is assigned before the first Print, which writes the command line immediately.
+        /// </summary>
+        public GisImport_Log(Logger log, string cmd)
         {
-            _downloadUrl = downloadUrl;
-            _destinationFilePath = destinationFilePath;
-            UserFile.EnsurePathExist(_destinationFilePath);
-            _token = token;
+            this.Log = log;
+            Print("Command run: " + cmd);
         }
 
-        public delegate void ProgressChangedHandler    (long? totalFileSize, long totalBytesDownloaded, double? progressPercentage);
-        public delegate void DownloadCanceledHandler   ();
-        public delegate void DownloadCompletedHandler  ();
-
-        public event ProgressChangedHandler     ProgressChanged    ;
-        public event DownloadCanceledHandler    DownloadCanceled   ;
-        public event DownloadCompletedHandler   DownloadCompleted  ;
-
-        public async System.Threading.Tasks.Task StartDownload()
+        public void Print(string message)
         {
-            _httpClient = new HttpClient { Timeout = TimeSpan.FromDays(10) };
-            // These ServicePointManager settings are process-wide. Assigning Tls12 replaces the
-            // enabled protocol set rather than adding to it.
-            System.Net.ServicePointManager.Expect100Continue = true;
-            System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
-
-            // GetAsync returns once the headers are read, so the copy loop reads the body as it
-            // arrives and reports progress and checks cancellation along the way.
-            using (var response = await _httpClient.GetAsync(_downloadUrl, HttpCompletionOption.ResponseHeadersRead))
-            {
-                await DownloadFileFromHttpResponseMessage(response);
-            }
+            Log.Print(message);
         }
 
-        private async System.Threading.Tasks.Task DownloadFileFromHttpResponseMessage(HttpResponseMessage response)
+        public void ServerSelected(string adress)
         {
-            // A non-success status throws HttpRequestException before the destination file is
-            // opened.
-            response.EnsureSuccessStatusCode();
-            // Null when the server sends no Content-Length; the percentage is then null as well.
-            var totalBytes = response.Content.Headers.ContentLength;
-            
-            using (var contentStream = await response.Content.ReadAsStreamAsync())
-            {
-                await ProcessContentStream(totalBytes, contentStream);  
-            }
+            Print("Server selected: " + adress);
         }
 
-        private async System.Threading.Tasks.Task ProcessContentStream(long? totalDownloadSize, System.IO.Stream contentStream)
+        public void ValidServerSelected(string adress)
         {
-            var totalBytesRead = 0L;
-            var readCount = 0L;
+            Print("Valid server selected: " + adress);
+        }
 
-            var buffer = new byte[8192];
-            var isMoreToRead = true;
+        public void InValidServerSelected(string adress)
+        {
+            Print("Invalid server selected: " + adress);
+        }
 
-            // FileMode.Create truncates an existing file. A cancelled download leaves a partial
-            // file and raises DownloadCanceled instead of DownloadCompleted.
-            using (var fileStream = new FileStream(_destinationFilePath, FileMode.Create, FileAccess.Write, FileShare.None, 8192, true))
-            {
-                do
-                {
-                    // Cancellation is checked only between reads; the token is not passed to a
-                    // pending read.
-                    if (_token.IsCancellationRequested)
-                    {
-                        DownloadCanceled?.Invoke();
-                        return;
-                    }
 
-                    var bytesRead = await contentStream.ReadAsync(buffer, 0, buffer.Length);
-                    // A zero-byte read marks the end of the stream. It still sends a final report,
-                    // so listeners get the exact total.
-                    if (bytesRead == 0)
-                    {
-                        isMoreToRead = false;
-                        TriggerProgressChanged(totalDownloadSize, totalBytesRead);
-                        continue;
-                    }
-                    
-                    await fileStream.WriteAsync(buffer, 0, bytesRead);
-                    
-                    totalBytesRead += bytesRead;
-                    readCount += 1;
+        public void ConfigFound(string path)
+        {
+            Print("Config found: " + path);
+        }
 
-                    // One report per 100 reads, so at most 100 × 8192 = 819,200 bytes pass between
-                    // reports.
-                    if (readCount % 100 == 0)
-                        TriggerProgressChanged(totalDownloadSize, totalBytesRead);
-                }
-                while (isMoreToRead);
-            }
+        public void ConfigCreated(string path)
+        {
+            Print("Config created: " + path);
+        }
 
-            DownloadCompleted?.Invoke();
+        public void ProgressChanged(long? totalFileSize, long totalBytesDownloaded, double? progressPercentage)
+        {
+            // Uses the current culture. Without Content-Length both nullable parts print empty,
+            // e.g. "Downloaded: % (1234567/".
+            Print($"Downloaded: {progressPercentage}% ({totalBytesDownloaded}/{totalFileSize}");
+        }
+
+        public void InvalidConfigFound(ErrorConfigProvider cfg)
+        {
+            Print("Invalid config found: " + cfg.ErrorStatus.Message);
         }
 
         /// <summary>
-        /// No report is computed without listeners. For example, 1,234,567 of 2,000,000 bytes gives
-        /// 61.73.
+        /// Chosen at compile time for SystemException arguments; the text matches the Exception
+        /// overload.
         /// </summary>
-        private void TriggerProgressChanged(long? totalDownloadSize, long totalBytesRead)
+        public void Exception(SystemException es)
         {
-            if (ProgressChanged == null)
-                return;
-
-            double? progressPercentage = null;
-            if (totalDownloadSize.HasValue)
-                progressPercentage = Math.Round((double)totalBytesRead / totalDownloadSize.Value * 100, 2);
-
-            ProgressChanged(totalDownloadSize, totalBytesRead, progressPercentage);
+            Print("Exception: " + es.Message + "!");
         }
 
-        public void Dispose()
+        public void Exception(Exception es)
         {
-            _httpClient?.Dispose();
+            Print("Exception: " + es.Message + "!");
+        }
+        public void LANSARASelected(ProjectionInfo lansara)
+        {
+            Print("ProjectionSelected: " +lansara.ToEsriString());
+        }
+
+        public void Transform(ProjectionInfo source, ProjectionInfo target)
+        {
+            Print("Transform: " + source.ToEsriString()+"->" +target.ToEsriString());
+        }
+        /// <summary>
+        /// Accepts null. RangeSelected and RangeInValidated call ToString on their box directly and
+        /// need a non-null box.
+        /// </summary>
+        public void SelectRange(BBox Range)
+        {
+            if (Range == null) Print("Avaliable range selected: null");
+            else Print("Avaliable range selected: " + Range.ToString());
+        }
+
+        public void NullRangeSelected()
+        {
+            Print("null range selected.");
+        }
+
+        public void RangeSelected(BBox box)
+        {
+            Print("Range selected: " + box.ToString());
+        }
+
+        public void SelectBBox(BBox bbox)
+        {
+            if (bbox == null) Print("Selected area: null");
+            else
+            {
+                // Separates a null reference from an instance whose IsNull() is true.
+                string s = bbox.IsNull() ? "invalid BBox" : bbox.ToString();
+                Print("Selected area: " + s);
+            }
+        }
+
+        public void VerifyRange(string name, string txt)
+        {
+            Print("Verify range: "+ name+ " " + txt);
+        }
+
+        public void GetLimits(string txt)
+        {
+            Print("Limits: " + txt);
+        }
+
+        public void NoLimitsFound()
+        {
+            Print("No limits found!");
+        }
+
+        /// <summary>
+        /// Follows dictionary enumeration order. Address "srv" with a→A and b→B gives "srv:
+        /// Layers:;[a]=A;[b]=B".
+        /// </summary>
+        public void Layers(string adress, Dictionary<string,string> data)
+        {
+            StringBuilder txt = new StringBuilder();
+            txt.Append(adress+": ");
+            txt.Append("Layers:");
+            foreach (var layer in data)
+                txt.Append(";["+layer.Key +"]=" +layer.Value);
+            
+            Print(txt.ToString());
+        }
+
+        public void Layer(IGisLayer layer)
+        {
+            Print("Layer: name= "+ layer.Name()+ " title: "+ layer.Title());
+        }
+
+        /// <summary>
+        /// Each entry gets a leading ';', so ["x","y"] gives "Layer selected: ;x;y" and an empty
+        /// list gives "Layer selected: ".
+        /// </summary>
+        public void LayersSelected(List<string> layers)
+        {
+            string txt="";
+            layers.ForEach((s) =>
+            {
+                txt += ";"+s;
+            });
+
+            Print("Layer selected: " + txt);
+        }
+
+        public void ProjectionFixed(ProjectionInfo lansara)
+        {
+            Print("projection fixed: " + lansara.ToEsriString());
+        }
+
+        public void CantSetLANSARAWhileIsLocked()
+        {
+            Print("Can't set LANSARA while is locked !");
+        }
+
+        public void ServerDoesntPublishDatainFixedProjection()
+        {
+            Print("Server doesn't publish data in fixed projection !");
+        }
+
+        public void SetMem(string adress, List<string> data)
+        {
+            string txt = "";
+            data.ForEach((s) =>
+            {
+                txt += ";" + s;
+            });
+
+            // Puts no space before the first ';' ("Set mem:srv;x"), while GetMem does ("Get
+            // mem:srv ;x").
+            Print("Set mem:" + adress + txt);
+        }
+
+        public void GetMem(string adress, List<string> data)
+        {
+            string txt = "";
+            data.ForEach((s) =>
+            {
+                txt += ";" + s;
+            });
+
+            Print("Get mem:" + adress + " "+ txt);
+        }
+
+        public void Error(string es)
+        {
+            Print("Error:" + es);
+        }
+
+        public void ServerInValidated(string server)
+        {
+            Print("ServerInvalidated: " +server);
+        }
+
+        public void LayersInvalidated(List<string> layers)
+        {
+            string txt = "";
+            layers.ForEach((s) =>
+            {
+                txt += ";" + s;
+            });
+
+            Print("LayersInValidated:" + txt);
+        }
+
+        public void RangeInValidated(BBox box)
+        {
+            Print("RangeInValidated: " +box.ToString());
+        }
+
+        public void LANSARAInValidated(ProjectionInfo lansara)
+        {
+            Print("LANSARAInValidated: " + lansara.ToEsriString());
+        }
+
+        public void ImageInValidated(string img)
+        {
+            Print("ImageInValidated: " + img);
+        }
+
+        public void LocalizationInValidated(string localization)
+        {
+            Print("LocalizationInValidated: " + localization);
+        }
+
+        public void DownloadComplete()
+        {
+            Print("---DownloadComplete---");
+        }
+
+        public void DownloadWillStart(string path)
+        {
+            Print(" Download will start: "+ path);
+        }
+
+        public void FailedToDownload()
+        {
+            Print("Failed to download: ");
+        }
+
+        public void Downloading(Uri uri)
+        {
+            Print("Downloading: " + uri.ToString());
+        }
+
+        public void Downloading(string url)
+        {
+            Print("Downloading: " + url);
+        }
+
+        public void DisableCtrls()
+        {
+            Print("Disable ctrls: ");
+        }
+
+        public void FailedToDownload(string path)
+        {
+            Print("Failed to download : "+ path);
         }
     }
 }
